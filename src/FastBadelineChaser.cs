@@ -23,9 +23,9 @@ namespace Celeste.Mod.Grim2
                 }
             }
             Scene.SetActualDepth(this);
-            bool isCBotM = SceneAs<Level>().Session.Area.Mode == AreaMode.BSide;
-            followBehindTime = isCBotM ? 0.074f : 0.09f; // There is a spacing issue with back-to-back-to-back dash-steals in b-side
-            followBehindIndexDelay = (isCBotM ? 1f : 1.068f) * index;
+            bool isBSide = SceneAs<Level>().Session.Area.Mode == AreaMode.BSide;
+            followBehindTime = isBSide ? 0.074f : 0.09f; // There is a spacing issue with back-to-back-to-back dash-steals in b-side
+            followBehindIndexDelay = (isBSide ? 1f : 1.068f) * index;
             Add(new Coroutine(StartChasing(Scene as Level)));
         }
 
